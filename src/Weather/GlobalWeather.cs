@@ -12,9 +12,14 @@ namespace WindowsApplication1.Weather
     [WebServiceBinding(Name = "GlobalWeatherSoap", Namespace = "http://www.webserviceX.NET")]
     public class GlobalWeather : SoapHttpClientProtocol
     {
+        // Read once, before the first base constructor runs: under Mono, System.Web.Services then
+        // takes over the configuration system, and a host with no entry assembly (the test runner)
+        // no longer sees the program's appSettings.
+        static string m_sUrl = ConfigurationManager.AppSettings["GlobalWeatherUrl"];
+
         public GlobalWeather()
         {
-            this.Url = ConfigurationManager.AppSettings["GlobalWeatherUrl"];
+            this.Url = m_sUrl;
         }
 
         [SoapDocumentMethod("http://www.webserviceX.NET/GetWeather", RequestNamespace = "http://www.webserviceX.NET",
