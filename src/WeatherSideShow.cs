@@ -110,7 +110,7 @@ namespace WindowsApplication1
 
             lblCountrySelected.Text = sCountry;
             lblCitySelected.Text = sCity;
-            
+            lblRefreshSaved.Text = sRefresh;
         }
 
         private void LoadLabelDefault()
@@ -205,6 +205,7 @@ namespace WindowsApplication1
 
                     arrCity.Add(sInnerCity);
                 }
+                m_oGadget.AddCountryCity(sCountryTemp, arrCity);
 
                 // Selecting index 0 raises SelectedIndexChanged, which fills cboCity for that
                 // country. If the list is empty this throws, and the catch below handles it.
