@@ -16,14 +16,16 @@ namespace WindowsApplication1.Tests
     /// </summary>
     public class WeatherSideShowTests : IDisposable
     {
-        static readonly string sDevicePath = Path.Combine(Path.GetTempPath(), "WeatherSideShow.Tests-" + Guid.NewGuid());
-        const string sGadgetKey = @"SOFTWARE\Microsoft\SideShow\Gadgets\{035d6e7b-9f2a-4e23-a9ea-d20f07dad650}";
+        static readonly string sTestPath = Path.Combine(Path.GetTempPath(), "WeatherSideShow.Tests-" + Guid.NewGuid());
+        static readonly string sDevicePath = Path.Combine(sTestPath, "device");
+        const string sGadgetGuid = "{035d6e7b-9f2a-4e23-a9ea-d20f07dad650}";
+        const string sGadgetKey = @"SOFTWARE\Microsoft\SideShow\Gadgets\" + sGadgetGuid;
 
         static WeatherSideShowTests()
         {
             // Mono keeps LocalMachine in this folder; it is read once, at the first registry use.
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(sDevicePath, "registry"));
-            Environment.SetEnvironmentVariable("SIDESHOW_DEVICE_PATH", Path.Combine(sDevicePath, "device"));
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(sTestPath, "registry"));
+            Environment.SetEnvironmentVariable("SIDESHOW_DEVICE_PATH", sDevicePath);
         }
 
         WeatherSideShow m_oForm;
@@ -32,8 +34,8 @@ namespace WindowsApplication1.Tests
         {
             Registry.LocalMachine.DeleteSubKeyTree(@"Software\PrineRa", false);
             Registry.LocalMachine.DeleteSubKeyTree(sGadgetKey, false);
-            if (Directory.Exists(Path.Combine(sDevicePath, "device")))
-                Directory.Delete(Path.Combine(sDevicePath, "device"), true);
+            if (Directory.Exists(sDevicePath))
+                Directory.Delete(sDevicePath, true);
         }
 
         public void Dispose()
@@ -82,7 +84,7 @@ namespace WindowsApplication1.Tests
 
         string DevicePage(int iContentId)
         {
-            return File.ReadAllText(Path.Combine(sDevicePath, "device", "{035d6e7b-9f2a-4e23-a9ea-d20f07dad650}", iContentId.ToString()));
+            return File.ReadAllText(Path.Combine(sDevicePath, sGadgetGuid, iContentId.ToString()));
         }
 
         void Choose(string sCountry, string sCity)
