@@ -400,7 +400,14 @@ namespace WindowsApplication1
             }
 
             toolStripStatusLabel1.Text = "";
-            SaveRegistryData(sCountry, sCity, sRefresh);
+            try
+            {
+                SaveRegistryData(sCountry, sCity, sRefresh);
+            }
+            // Writing under LocalMachine needs administrator rights; Mono reports their lack as a
+            // SecurityException.
+            catch (UnauthorizedAccessException) { toolStripStatusLabel1.Text = "Error: No rights to save the data. Run as administrator."; return; }
+            catch (System.Security.SecurityException) { toolStripStatusLabel1.Text = "Error: No rights to save the data. Run as administrator."; return; }
             lblCheckWeather.Text = "Get weather for " + sCountry + "/" + sCity;
             // The new interval takes effect at once on the running timer.
             CalcTimer(sRefresh);
