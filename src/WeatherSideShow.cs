@@ -70,6 +70,7 @@ namespace WindowsApplication1
                 CalcTimer(sRefresh);
 
                 lblCheckWeather.Text = "Get weather for " + sCity + ", " + sCountry;
+                rkWeatherApp.Close();
 
             }
         }
@@ -98,6 +99,7 @@ namespace WindowsApplication1
                 rkWeatherApp.SetValue("Timer", "true");
             else
                 rkWeatherApp.SetValue("Timer", "false");
+            rkWeatherApp.Close();
 
             // Flush forces the values to be written to storage immediately.
             Registry.LocalMachine.Flush();
@@ -242,6 +244,8 @@ namespace WindowsApplication1
         /// </summary>
         private Stream ChangeIco(string sSkyConditions, string sTimeCountry)
         {
+            // The image shown before is released once a new one has replaced it.
+            Image imgPrevious = pictureWeather.Image;
             try
             {
                 Stream stream;
@@ -249,7 +253,7 @@ namespace WindowsApplication1
                 string sImageWeather = sSkyConditions.ToLower();
                 // The first matching branch wins, so a text that names several conditions gets the
                 // earliest listed image.
-                if (sImageWeather.Contains("mostly cloudy") || sSkyConditions.Contains("overcast") == true)
+                if (sImageWeather.Contains("mostly cloudy") || sImageWeather.Contains("overcast") == true)
                 {
                     stream = this.GetType().Assembly.GetManifestResourceStream("WindowsApplication1.Image_MostlyCloudy.JPG");
                     pictureWeather.Image = Image.FromStream(stream);
@@ -291,6 +295,11 @@ namespace WindowsApplication1
                 return stream;
             }
             catch { toolStripStatusLabel1.Text = "Error: Error Loading Image."; }
+            finally
+            {
+                if (imgPrevious != null && imgPrevious != pictureWeather.Image)
+                    imgPrevious.Dispose();
+            }
             
             // On any load failure the picture is cleared and null is returned. DownloadToSideshow
             // then receives null.
@@ -337,7 +346,7 @@ namespace WindowsApplication1
                 // to the no-info image.
                 Stream stream = ChangeIco(txtSkyConditions.Text, txtTime.Text);
 
-                DownloadToSideshow(stream);
+                DownloadToSideshow(stream, sCountry, sCity);
             }
             else
             {
@@ -413,9 +422,9 @@ namespace WindowsApplication1
             CalcTimer(sRefresh);
         }
 
-        private void DownloadToSideshow(Stream streamWeatherJPG)
+        private void DownloadToSideshow(Stream streamWeatherJPG, string sCountry, string sCity)
         {
-            MySideShowGadget.SetCountryCity(lblCountrySelected.Text, lblCitySelected.Text);
+            MySideShowGadget.SetCountryCity(sCountry, sCity);
 
             MySideShowGadget.WeatherData(
             lbllocation.Text, txtlocation.Text,
@@ -474,7 +483,8 @@ namespace WindowsApplication1
                 string sCountry = cboCountry.Text;
                 string sCity = cboCity.Text;
 
-                if (sCountry.Equals("No country saved") || sCity.Equals("No city saved"))
+                // The combo boxes stay empty when the country list could not be fetched.
+                if (sCountry.Equals("") || sCity.Equals(""))
                 {
                     toolStripStatusLabel1.Text = "Error: Select a Country and a City in the combobox, and save.";
                     return;
