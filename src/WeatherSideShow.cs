@@ -415,8 +415,11 @@ namespace WindowsApplication1
             }
             // Writing under LocalMachine needs administrator rights; Mono reports their lack as a
             // SecurityException.
-            catch (UnauthorizedAccessException) { toolStripStatusLabel1.Text = "Error: No rights to save the data. Run as administrator."; return; }
-            catch (System.Security.SecurityException) { toolStripStatusLabel1.Text = "Error: No rights to save the data. Run as administrator."; return; }
+            catch (Exception ex) when (ex is UnauthorizedAccessException || ex is System.Security.SecurityException)
+            {
+                toolStripStatusLabel1.Text = "Error: No rights to save the data. Run as administrator.";
+                return;
+            }
             lblCheckWeather.Text = "Get weather for " + sCountry + "/" + sCity;
             // The new interval takes effect at once on the running timer.
             CalcTimer(sRefresh);
