@@ -50,7 +50,7 @@ namespace WindowsApplication1
             }
         }
 
-        public bool ContryExist(string sCountry)
+        public bool CountryExist(string sCountry)
         {
             return m_hashCountryCity.ContainsKey(sCountry);
         }

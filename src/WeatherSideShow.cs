@@ -167,9 +167,9 @@ namespace WindowsApplication1
 
             try
             {
-                GlobalWeather obj1 = new GlobalWeather();
+                GlobalWeather objWeather = new GlobalWeather();
                 // An empty country is passed so the reply covers every country and city.
-                string sCitiesByCountry = obj1.GetCitiesByCountry("");
+                string sCitiesByCountry = objWeather.GetCitiesByCountry("");
 
                 StringReader theReader = new StringReader(sCitiesByCountry.ToString());
                 XmlTextReader xmlreader = new XmlTextReader(theReader);
@@ -192,7 +192,7 @@ namespace WindowsApplication1
 
                     if (sCountryTemp != sInnerCountry)
                     {
-                        if (m_oGadget.ContryExist(sInnerCountry) == false)
+                        if (m_oGadget.CountryExist(sInnerCountry) == false)
                         {
                             // The first entry has no previous country to flush.
                             if (i != 0)
