@@ -37,7 +37,6 @@ namespace WindowsApplication1
 
             if (rkWeatherApp != null)
             {
-                string[] arrNames = rkWeatherApp.GetValueNames();
                 string sCountry = (string) rkWeatherApp.GetValue("Country");
                 string sCity    = (string)rkWeatherApp.GetValue("City");
                 string sRefresh = (string)rkWeatherApp.GetValue("Refresh");
@@ -171,7 +170,7 @@ namespace WindowsApplication1
                 // An empty country is passed so the reply covers every country and city.
                 string sCitiesByCountry = objWeather.GetCitiesByCountry("");
 
-                StringReader theReader = new StringReader(sCitiesByCountry.ToString());
+                StringReader theReader = new StringReader(sCitiesByCountry);
                 XmlTextReader xmlreader = new XmlTextReader(theReader);
                 // A null resolver keeps the parser from fetching external DTDs or entities.
                 xmlreader.XmlResolver = null;
@@ -227,8 +226,7 @@ namespace WindowsApplication1
         private void InsertCboCity(string sCountry)
         {
             cboCity.Items.Clear();
-            ArrayList arrCity = new ArrayList();
-            arrCity = m_oGadget.GetCity(sCountry);
+            ArrayList arrCity = m_oGadget.GetCity(sCountry);
 
             for (int i = 0; i < arrCity.Count; i++)
             {
@@ -253,7 +251,7 @@ namespace WindowsApplication1
                 string sImageWeather = sSkyConditions.ToLower();
                 // The first matching branch wins, so a text that names several conditions gets the
                 // earliest listed image.
-                if (sImageWeather.Contains("mostly cloudy") || sImageWeather.Contains("overcast") == true)
+                if (sImageWeather.Contains("mostly cloudy") || sImageWeather.Contains("overcast"))
                 {
                     stream = this.GetType().Assembly.GetManifestResourceStream("WindowsApplication1.Image_MostlyCloudy.JPG");
                     pictureWeather.Image = Image.FromStream(stream);
@@ -322,7 +320,7 @@ namespace WindowsApplication1
             {
                 toolStripStatusLabel1.Text = "";
 
-                StringReader theReader = new StringReader(sWeather.ToString());
+                StringReader theReader = new StringReader(sWeather);
                 XmlTextReader xmlreader = new XmlTextReader(theReader);
                 xmlreader.XmlResolver = null;
                 XmlDocument xDoc = new XmlDocument();
