@@ -62,8 +62,7 @@ namespace WindowsApplication1
 
         public ArrayList GetCity(string sCountry)
         {
-            ArrayList arrCity = (ArrayList)m_hashCountryCity[sCountry];
-            return arrCity ?? new ArrayList();
+            return (ArrayList)m_hashCountryCity[sCountry];
         }
 
         public static void SetCountryCity(string sCountry, string sCity)
