@@ -18,6 +18,7 @@ namespace WindowsApplication1.Tests
     {
         static readonly string sTestPath = Path.Combine(Path.GetTempPath(), "WeatherSideShow.Tests-" + Guid.NewGuid());
         static readonly string sDevicePath = Path.Combine(sTestPath, "device");
+        const string sSettingsKey = @"Software\PrineRa\WebSideShow";
         const string sGadgetGuid = "{035d6e7b-9f2a-4e23-a9ea-d20f07dad650}";
         const string sGadgetKey = @"SOFTWARE\Microsoft\SideShow\Gadgets\" + sGadgetGuid;
 
@@ -32,7 +33,7 @@ namespace WindowsApplication1.Tests
 
         public WeatherSideShowTests()
         {
-            Registry.LocalMachine.DeleteSubKeyTree(@"Software\PrineRa", false);
+            Registry.LocalMachine.DeleteSubKeyTree(sSettingsKey, false);
             Registry.LocalMachine.DeleteSubKeyTree(sGadgetKey, false);
             if (Directory.Exists(sDevicePath))
                 Directory.Delete(sDevicePath, true);
@@ -102,7 +103,7 @@ namespace WindowsApplication1.Tests
 
         static void SaveSetting(string sCountry, string sCity, string sRefresh, string sTimer)
         {
-            RegistryKey rkWeatherApp = Registry.LocalMachine.CreateSubKey(@"Software\PrineRa\WebSideShow");
+            RegistryKey rkWeatherApp = Registry.LocalMachine.CreateSubKey(sSettingsKey);
             rkWeatherApp.SetValue("Country", sCountry);
             rkWeatherApp.SetValue("City", sCity);
             rkWeatherApp.SetValue("Refresh", sRefresh);
@@ -191,7 +192,7 @@ namespace WindowsApplication1.Tests
             Find<CheckBox>("chkEnableAutoRefresh").Checked = true;
             Click("btnSave");
 
-            RegistryKey rkWeatherApp = Registry.LocalMachine.OpenSubKey(@"Software\PrineRa\WebSideShow");
+            RegistryKey rkWeatherApp = Registry.LocalMachine.OpenSubKey(sSettingsKey);
             Assert.Equal("Norway", rkWeatherApp.GetValue("Country"));
             Assert.Equal("Bergen", rkWeatherApp.GetValue("City"));
             Assert.Equal("7", rkWeatherApp.GetValue("Refresh"));
